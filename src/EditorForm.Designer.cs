@@ -1098,6 +1098,7 @@ namespace BrideNor
             this.SatlookG2radioButton.TabStop = true;
             this.SatlookG2radioButton.Text = "G2";
             this.SatlookG2radioButton.UseVisualStyleBackColor = true;
+            this.SatlookG2radioButton.Click += new System.EventHandler(this.SatlookG2radioButton_Click);
             // 
             // SatlookHDradioButton
             // 
@@ -1109,6 +1110,7 @@ namespace BrideNor
             this.SatlookHDradioButton.TabStop = true;
             this.SatlookHDradioButton.Text = "HD";
             this.SatlookHDradioButton.UseVisualStyleBackColor = true;
+            this.SatlookHDradioButton.Click += new System.EventHandler(this.SatlookHDEUradioButton_Click);
             // 
             // serialPort1
             // 

@@ -374,10 +374,7 @@ namespace BrideNor
 
             saveFileDialog1.Filter = "smd files (*.smd)|*.smd|All files (*.*)|*.*";
             saveFileDialog1.Title = "Save a Micro+ Satellite Data File";
-            // A cancelled dialog keeps the previous FileName, so cancelling after an earlier save
-            // writes to that file again.
-            saveFileDialog1.ShowDialog();
-            if (saveFileDialog1.FileName != "")
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 StreamWriter sw = new StreamWriter(saveFileDialog1.FileName);
                 for (i = 1; i < ( Memory_length + 1); i++)
@@ -408,8 +405,7 @@ namespace BrideNor
 
             saveFileDialog1.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
             saveFileDialog1.Title = "Save a Micro+ Satellite Data File";
-            saveFileDialog1.ShowDialog();
-            if (saveFileDialog1.FileName != "")
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 int i, j;
                 String str, str2,str3;
@@ -1313,9 +1309,8 @@ namespace BrideNor
             }
 
             LNB = Memory[i, 22];
-            // Types outside 1..15 fall back to the first LNB entry for display. Stored types 16
-            // and 17 therefore show as Universal Ku.
-            if ((LNB < 1) || (LNB > 15)) LNB_LOcomboBox.Text = Convert.ToString(LNB_LOcomboBox.Items[0]);
+            // Types outside 1..LNBItems fall back to the first LNB entry for display.
+            if ((LNB < 1) || (LNB > LNBItems)) LNB_LOcomboBox.Text = Convert.ToString(LNB_LOcomboBox.Items[0]);
             else LNB_LOcomboBox.Text = Convert.ToString(LNB_LOcomboBox.Items[LNB - 1]);
 
             if (DVBcomboBox.Text == "Free")
@@ -1400,7 +1395,7 @@ namespace BrideNor
             if (DVBcomboBox.Text == "Free")
             {
                 for (int i = 0; i < 48; i++)
-                    Memory[pos, 0] = 255;
+                    Memory[pos, i] = 255;
                 return;
             }
 
