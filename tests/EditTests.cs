@@ -24,6 +24,14 @@ public class EditTests
         return Enumerable.Range(0, 48).Select(j => memory[position, j]).ToArray();
     }
 
+    /// <summary>
+    /// A big-endian 16-bit value at bytes first and first + 1 of a position.
+    /// </summary>
+    static int Word(EditorForm form, int position, int first)
+    {
+        return 256 * Ui.Memory(form)[position, first] + Ui.Memory(form)[position, first + 1];
+    }
+
     static string Text(byte[] row, int first, int count)
     {
         return Encoding.ASCII.GetString(row, first, count);
@@ -201,13 +209,13 @@ public class EditTests
                 Set(form, "BandcomboBox", band);
                 Set(form, "FrequencytextBox", frequency);
                 Ui.Click(form, "Savebutton");
-                return 256 * Ui.Memory(form)[1, 11] + Ui.Memory(form)[1, 12];
+                return Word(form, 1, 11);
             };
             Assert.Equal(2150, saved(1, "Off", "12000"));
             Assert.Equal(920, saved(1, "Off", "10000"));
             Assert.Equal(1200, saved(12, "Off", "3950"));
             Assert.Equal(1400, saved(0, "On", "12000H"));
-            Assert.Equal(12000, 256 * Ui.Memory(form)[1, 23] + Ui.Memory(form)[1, 24]);
+            Assert.Equal(12000, Word(form, 1, 23));
         }
     }
 
@@ -219,12 +227,12 @@ public class EditTests
             EditPosition(form, 1);
             Set(form, "SRtextBox", "29900");
             Ui.Click(form, "Savebutton");
-            Assert.Equal(30618, 256 * Ui.Memory(form)[1, 16] + Ui.Memory(form)[1, 17]);
+            Assert.Equal(30618, Word(form, 1, 16));
             Assert.Equal("29900", Ui.Cell(form, 1, 3));
             EditPosition(form, 1);
             Set(form, "SRtextBox", "fast");
             Ui.Click(form, "Savebutton");
-            Assert.Equal(0, 256 * Ui.Memory(form)[1, 16] + Ui.Memory(form)[1, 17]);
+            Assert.Equal(0, Word(form, 1, 16));
         }
     }
 
