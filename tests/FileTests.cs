@@ -57,8 +57,8 @@ public class FileTests
     {
         using (EditorForm form = Ui.Start())
         {
-            string path = Ui.TempFile("bad.smd", Ui.Record(1, Ui.Satellite("ASTRA 1", 2, 1200, 0, 10950)) + "garbage\r\n" + Ui.Record(2, Ui.Satellite("HOTBIRD", 2, 1000, 0, 10750)));
-            Assert.True(Ui.CloseMessage(() => Ui.PickFile(form, "openToolStripMenuItem", "openFileDialog1", path)));
+            string contents = Ui.Record(1, Ui.Satellite("ASTRA 1", 2, 1200, 0, 10950)) + "garbage\r\n" + Ui.Record(2, Ui.Satellite("HOTBIRD", 2, 1000, 0, 10750));
+            Assert.True(Ui.CloseMessage(() => Ui.Open(form, contents)));
             Assert.Contains(Ui.Status(form), line => line.EndsWith("Unexpected file format !"));
             Assert.Equal(85, Ui.Memory(form)[1, 0]);
             Assert.Equal(0xFF, Ui.Memory(form)[2, 0]);
