@@ -16,8 +16,8 @@ namespace BrideNor
         /// </summary>
         private byte[,] Memory = new byte[256, 48];
         /// <summary>
-        /// Save, send and the row edit buttons refuse to act while this is true. Opening a file,
-        /// loading from the meter, or saving an edited position clears it.
+        /// Save, send and the row edit buttons refuse to act while this is true. Opening a file that
+        /// reads to its end, loading from the meter, or saving an edited position clears it.
         /// </summary>
         bool no_data_loaded = true;
         /// <summary>
@@ -92,9 +92,7 @@ namespace BrideNor
         }
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ClearMemory();
             LoadFile();
-            no_data_loaded = false;
             PopulateListBox();
             PopulateProfileBox();
         }
@@ -144,7 +142,7 @@ namespace BrideNor
         }
         private void insertPositionToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // This assumes a row is selected. An empty selection throws when index 0 is read.
+            if (listViewSatelliteEuro.SelectedIndices.Count == 0) return;
             int pos = listViewSatelliteEuro.SelectedIndices[0] + 1;
             InsertRow(pos);
             PopulateListBox();
@@ -156,6 +154,7 @@ namespace BrideNor
         }
         private void deletePositionToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (listViewSatelliteEuro.SelectedIndices.Count == 0) return;
             int pos = listViewSatelliteEuro.SelectedIndices[0] + 1;
             DeleteRow(pos);
             PopulateListBox();
@@ -168,6 +167,7 @@ namespace BrideNor
         private void Insertbutton_Click(object sender, EventArgs e)
         {
             if (no_data_loaded == true) return;
+            if (listViewSatelliteEuro.SelectedIndices.Count == 0) return;
             int pos = listViewSatelliteEuro.SelectedIndices[0] + 1;
             // Row 100 is the last satellite position, so an insert there is not done from the
             // button.
@@ -183,6 +183,7 @@ namespace BrideNor
         private void Deletebutton_Click(object sender, EventArgs e)
         {
             if (no_data_loaded == true) return;
+            if (listViewSatelliteEuro.SelectedIndices.Count == 0) return;
             int pos = listViewSatelliteEuro.SelectedIndices[0] + 1;
             DeleteRow(pos);
             PopulateListBox();
@@ -221,6 +222,7 @@ namespace BrideNor
         private void MoveDownbutton_Click(object sender, EventArgs e)
         {
             if (no_data_loaded == true) return;
+            if (listViewSatelliteEuro.SelectedIndices.Count == 0) return;
             int pos = listViewSatelliteEuro.SelectedIndices[0] + 1;
             // Row 100 cannot move down.
             if (pos > 99) return;
@@ -334,14 +336,23 @@ namespace BrideNor
             openFileDialog1.FileName = "";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
+                // A picked file replaces the memory. It counts as loaded only once every line to
+                // its end has been read, so a cancelled dialog changes nothing.
+                ClearMemory();
+                no_data_loaded = true;
                 StreamReader sr = new StreamReader(openFileDialog1.FileName);
                 int line_number;
                 int i;
+                // The file is closed even when a record does not parse.
+                using (sr)
                 while (true)
                 {
                     String line = sr.ReadLine();
                     if (line == null)
+                    {
+                        no_data_loaded = false;
                         break;
+                    }
                     else if (line.StartsWith(" &&<Pos:"))
                     {
                         // This reads the three-digit position from the fixed header "
@@ -360,8 +371,9 @@ namespace BrideNor
                         }
                 }
                 sr.Close();
+                if (no_data_loaded == false)
+                    StatusBoxPrint("File " + openFileDialog1.FileName + " Loaded");
             }
-            StatusBoxPrint("File " + openFileDialog1.FileName + " Loaded");
         }
         private void SaveFile()
         {
@@ -705,7 +717,8 @@ namespace BrideNor
         /// <summary>
         /// Rows row+1..100 shift up by one and row 100 becomes empty. Only bytes 0-31 move, so
         /// bytes 32-47 stay with the physical row. Profile preset bytes 9-13 that point above the
-        /// deleted row are decremented so they still name the same satellite.
+        /// deleted row are decremented so they still name the same satellite. Erased presets (255)
+        /// stay as they are.
         /// </summary>
         private void DeleteRow(int row)
         {
@@ -719,7 +732,7 @@ namespace BrideNor
                 {
                     // A preset equal to the deleted row is left pointing at the row that moved
                     // into its place.
-                    if (Memory[i,j] > row) Memory[i,j] -= 1;
+                    if ((Memory[i,j] > row) && (Memory[i,j] != 255)) Memory[i,j] -= 1;
                     if (Memory[i,j] < 0) Memory[i,j] = 0;
                 }
  
@@ -727,7 +740,8 @@ namespace BrideNor
         /// <summary>
         /// Inserting at row 100 just blanks the last row. Otherwise rows row..99 shift down and row
         /// 100's old contents are lost. Presets at or after the insertion point are incremented,
-        /// and the result is capped at 100 so they stay in the satellite range.
+        /// and the result is capped at 100 so they stay in the satellite range. Erased presets
+        /// (255) stay as they are.
         /// </summary>
         private void InsertRow(int row)
         {
@@ -748,8 +762,8 @@ namespace BrideNor
                 for (int i = 100 + 1; i < (100 + 5 + 1); i++)
                     for (int j = 9; j < 14; j++)
                     {
-                        if (Memory[i, j] >= row) Memory[i, j] += 1;
-                        if (Memory[i, j] > 100) Memory[i, j] = 100;
+                        if ((Memory[i, j] >= row) && (Memory[i, j] != 255)) Memory[i, j] += 1;
+                        if ((Memory[i, j] > 100) && (Memory[i, j] != 255)) Memory[i, j] = 100;
                     }
             }
 
@@ -1412,9 +1426,12 @@ namespace BrideNor
                 char t = Convert.ToChar(str.Substring(j, 1));
                 Memory[pos, 1 + j] = Convert.ToByte(t);
             }
-            Memory[pos, 1 + str.Length] = 0;
+            if (str.Length < 8)
+                Memory[pos, 1 + str.Length] = 0;
             str = SatellitetextBox.Text;
-            if (str.Length > 8)
+            // In HD the box holds the whole name, so a name of exactly 8 characters ends the
+            // extra bytes too. G2 shows only the first 8 and leaves them as they are.
+            if ((str.Length > 8) || ((str.Length == 8) && SatlookHDradioButton.Checked))
             {
                 str = str.Substring(8);
                 if (str.Length > 4)
@@ -1821,9 +1838,9 @@ namespace BrideNor
             }
 
             // Because this polarisation update runs after the suffix is settled, the polarisation
-            // always follows the suffix. No suffix means 13V.
+            // always follows the suffix. No suffix leaves it as it is.
             if (str2 == "H") PolarisationcomboBox.Text = "18V";
-            else PolarisationcomboBox.Text = "13V";
+            else if (str2 == "V") PolarisationcomboBox.Text = "13V";
 
             str = Convert.ToString(temp);
             FrequencytextBox.Text = str + str2;
@@ -1901,12 +1918,12 @@ namespace BrideNor
         }
 
         /// <summary>
-        /// The maximum is 105, matching the highest position index used in a transfer.
+        /// The maximum is Memory_length, matching the highest position index used in a transfer.
         /// </summary>
         private void StartProgressBar()
         {
             progressBar1.Minimum = 0;
-            progressBar1.Maximum = 105;
+            progressBar1.Maximum = Memory_length;
             progressBar1.Visible = true;
         }
         private void StopProgressBar()

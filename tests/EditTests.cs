@@ -86,6 +86,10 @@ public class EditTests
     {
         using (EditorForm form = Loaded())
         {
+            // With no row selected the buttons and the Edit menu do nothing.
+            foreach (string item in new[] { "Insertbutton", "Deletebutton", "MoveUpbutton", "MoveDownbutton", "insertPositionToolStripMenuItem", "deletePositionToolStripMenuItem" })
+                Ui.Click(form, item);
+            Assert.Equal("ASTRA19E,HOTBIRD3,THOR0.8W", Names(form, 3));
             Ui.Select(form, 2);
             Ui.Click(form, "Insertbutton");
             Assert.Equal("ASTRA19E,,HOTBIRD3,THOR0.8W", Names(form, 4));
@@ -111,6 +115,7 @@ public class EditTests
         using (EditorForm form = Loaded())
         {
             Ui.Memory(form)[101, 11] = 100;
+            Ui.Memory(form)[101, 12] = 255;
             // The deleted row's own preset is left on the row that moves into its place.
             Ui.Select(form, 2);
             Ui.Click(form, "Deletebutton");
@@ -127,6 +132,8 @@ public class EditTests
             Ui.Click(form, "Insertbutton");
             Assert.Equal(",ASTRA19E,THOR0.8W", Names(form, 3));
             Assert.Equal("2,3,100", Presets(form));
+            // An erased preset stays erased through the delete and the insert.
+            Assert.Equal(255, Ui.Memory(form)[101, 12]);
         }
     }
 
@@ -151,6 +158,7 @@ public class EditTests
             Assert.Equal(".2E1", Text(row, 25, 4));
             Assert.Equal(new byte[] { 0x07, 0x9E, 1, 1, 52, 0x6E, 0x00 }, row.Skip(11).Take(7));
             Assert.Equal(new byte[] { 17, 0x2D, 0xB4 }, row.Skip(22).Take(3));
+            Assert.Equal(0xFF, row[9]);
             Assert.False(Ui.Get<Panel>(form, "panelMemoryUpdateEuro").Visible);
             Assert.Equal("ASTRA 19.2E1", Ui.Cell(form, 1, 1));
 
@@ -160,6 +168,13 @@ public class EditTests
             Ui.Click(form, "DontSavebutton");
             Assert.Equal(row, Row(form, 1));
             Assert.EndsWith("Memory Position Not Saved", Ui.Status(form).Last());
+
+            // A name of exactly 8 characters ends the extra name bytes.
+            EditPosition(form, 1);
+            Set(form, "SatellitetextBox", "ASTRA 19");
+            Ui.Click(form, "Savebutton");
+            Assert.Equal("ASTRA 19", Ui.Cell(form, 1, 1));
+            Assert.Equal(new byte[] { 0xFF, 0 }, new[] { Row(form, 1)[9], Row(form, 1)[25] });
         }
     }
 
@@ -250,6 +265,8 @@ public class EditTests
             };
             Assert.Equal("13750 13V Off", left("20000"));
             Assert.Equal("3000H 18V Off", left("100h"));
+            // Without a suffix a non-Universal LNB keeps the polarisation.
+            Assert.Equal("11000 18V Off", left("11000"));
             Ui.Get<ComboBox>(form, "LNB_LOcomboBox").SelectedIndex = 0;
             Assert.Equal("12750H 18V On", left("13000"));
             Assert.Equal("10670V 13V Off", left("9000v"));

@@ -49,6 +49,10 @@ public class FileTests
             Assert.Equal(new[] { "SKY\0", "1", "3", "0" }, profile.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Take(4).Select(cell => cell.Text));
             Assert.Equal("V1.2", Ui.Get<TextBox>(form, "VersiontextBox").Text);
             Assert.Equal("2026", Ui.Get<TextBox>(form, "VersionDatetextBox").Text);
+            // A cancelled dialog keeps the image and its loaded state.
+            Ui.PickFile(form, "openToolStripMenuItem", "openFileDialog1", null);
+            Assert.Equal("ASTRA 1\0", Ui.Cell(form, 1, 1));
+            Assert.False(Ui.Get<bool>(form, "no_data_loaded"));
         }
     }
 
@@ -62,6 +66,8 @@ public class FileTests
             Assert.Contains(Ui.Status(form), line => line.EndsWith("Unexpected file format !"));
             Assert.Equal(85, Ui.Memory(form)[1, 0]);
             Assert.Equal(0xFF, Ui.Memory(form)[2, 0]);
+            // The part read before the bad line is not taken as loaded data.
+            Assert.True(Ui.Get<bool>(form, "no_data_loaded"));
         }
     }
 
