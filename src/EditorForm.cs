@@ -351,6 +351,7 @@ namespace BrideNor
                     if (line == null)
                     {
                         no_data_loaded = false;
+                        StatusBoxPrint("File " + openFileDialog1.FileName + " Loaded");
                         break;
                     }
                     else if (line.StartsWith(" &&<Pos:"))
@@ -371,8 +372,6 @@ namespace BrideNor
                         }
                 }
                 sr.Close();
-                if (no_data_loaded == false)
-                    StatusBoxPrint("File " + openFileDialog1.FileName + " Loaded");
             }
         }
         private void SaveFile()
@@ -730,9 +729,10 @@ namespace BrideNor
             for (int i = 100 + 1; i < 106; i++)
                 for (int j = 9; j < 14; j++)
                 {
+                    if (Memory[i,j] == 255) continue;
                     // A preset equal to the deleted row is left pointing at the row that moved
                     // into its place.
-                    if ((Memory[i,j] > row) && (Memory[i,j] != 255)) Memory[i,j] -= 1;
+                    if (Memory[i,j] > row) Memory[i,j] -= 1;
                     if (Memory[i,j] < 0) Memory[i,j] = 0;
                 }
  
@@ -762,8 +762,9 @@ namespace BrideNor
                 for (int i = 100 + 1; i < (100 + 5 + 1); i++)
                     for (int j = 9; j < 14; j++)
                     {
-                        if ((Memory[i, j] >= row) && (Memory[i, j] != 255)) Memory[i, j] += 1;
-                        if ((Memory[i, j] > 100) && (Memory[i, j] != 255)) Memory[i, j] = 100;
+                        if (Memory[i, j] == 255) continue;
+                        if (Memory[i, j] >= row) Memory[i, j] += 1;
+                        if (Memory[i, j] > 100) Memory[i, j] = 100;
                     }
             }
 
