@@ -1146,7 +1146,7 @@ namespace BrideNor
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "EditorForm";
             this.Text = "Satlook Micro G2HD Satellite Data Editor";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.EditorForm_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.panelMemoryUpdateEuro.ResumeLayout(false);

@@ -1860,7 +1860,7 @@ namespace BrideNor
             StatusBox.Update();
 
         }
-        private void Form1_Load(object sender, EventArgs e)
+        private void EditorForm_Load(object sender, EventArgs e)
         {
             // This turns off the cross-thread control access check for the whole form.
             CheckForIllegalCrossThreadCalls = false;
