@@ -73,7 +73,7 @@ namespace BrideNor
             this.Savebutton = new System.Windows.Forms.Button();
             this.DontSavebutton = new System.Windows.Forms.Button();
             this.label8 = new System.Windows.Forms.Label();
-            this.label7 = new System.Windows.Forms.Label();
+            this.FEClabel = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
@@ -363,7 +363,7 @@ namespace BrideNor
             this.panelMemoryUpdateEuro.Controls.Add(this.Savebutton);
             this.panelMemoryUpdateEuro.Controls.Add(this.DontSavebutton);
             this.panelMemoryUpdateEuro.Controls.Add(this.label8);
-            this.panelMemoryUpdateEuro.Controls.Add(this.label7);
+            this.panelMemoryUpdateEuro.Controls.Add(this.FEClabel);
             this.panelMemoryUpdateEuro.Controls.Add(this.label6);
             this.panelMemoryUpdateEuro.Controls.Add(this.label5);
             this.panelMemoryUpdateEuro.Controls.Add(this.label4);
@@ -565,14 +565,14 @@ namespace BrideNor
             this.label8.TabIndex = 8;
             this.label8.Text = "Symbol Rate:";
             // 
-            // label7
+            // FEClabel
             // 
-            this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(65, 293);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(27, 13);
-            this.label7.TabIndex = 7;
-            this.label7.Text = "FEC";
+            this.FEClabel.AutoSize = true;
+            this.FEClabel.Location = new System.Drawing.Point(65, 293);
+            this.FEClabel.Name = "FEClabel";
+            this.FEClabel.Size = new System.Drawing.Size(27, 13);
+            this.FEClabel.TabIndex = 7;
+            this.FEClabel.Text = "FEC";
             // 
             // label6
             // 
@@ -1184,7 +1184,7 @@ namespace BrideNor
         private System.Windows.Forms.Panel panelMemoryUpdateEuro;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label8;
-        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label FEClabel;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label4;

@@ -1251,7 +1251,7 @@ namespace BrideNor
 
             if (SatlookG2radioButton.Checked)
             {
-                label7.Text = "FEC";
+                FEClabel.Text = "FEC";
                 FECcomboBox.Items.Clear();
                 FECcomboBox.Items.AddRange(new object[] {
             "1/2",
@@ -1263,7 +1263,7 @@ namespace BrideNor
             }
             else if (SatlookHDradioButton.Checked)
             {
-                label7.Text = "Modulation";
+                FEClabel.Text = "Modulation";
                 FECcomboBox.Items.Clear();
                 FECcomboBox.Items.AddRange(new object[] {
             "DVB QPSK 1/2 (0x01)",

@@ -331,13 +331,13 @@ public class EditTests
         {
             Ui.Open(form, Ui.Record(1, Ui.Satellite("EUTELSAT13BC", 2, 1200, 0, 10950)));
             EditPosition(form, 1);
-            Assert.Equal("Modulation", Value(form, "label7"));
+            Assert.Equal("Modulation", Value(form, "FEClabel"));
             Assert.Equal(19, Ui.Get<ComboBox>(form, "FECcomboBox").Items.Count);
             Assert.Equal("EUTELSAT13BC", Value(form, "SatellitetextBox"));
             Ui.Click(form, "DontSavebutton");
             Ui.Get<RadioButton>(form, "SatlookG2radioButton").PerformClick();
             EditPosition(form, 1);
-            Assert.Equal("FEC", Value(form, "label7"));
+            Assert.Equal("FEC", Value(form, "FEClabel"));
             Assert.Equal(6, Ui.Get<ComboBox>(form, "FECcomboBox").Items.Count);
             Assert.Equal("EUTELSAT", Value(form, "SatellitetextBox"));
         }
