@@ -379,7 +379,7 @@ namespace BrideNor
             int i,j;
             // Each record ends with CR CR LF. LoadFile tolerates the empty line this produces
             // between records.
-            String blk = Convert.ToString('\r') + Convert.ToString('\r') + Convert.ToString('\n');
+            String blk = "\r\r\n";
             String str;
             String str2;
 
@@ -501,7 +501,7 @@ namespace BrideNor
                         // Bytes 16-17 store the symbol rate multiplied by 1.024, rounded. Dividing
                         // by 1.024 with +0.5 rounding reverses that. For example, stored 28160
                         // gives 27500.
-                        j = 256 * Memory[i, 16] + Memory[i, 17]; j = (int)((double)j / 1.024 + 0.5);
+                        j = 256 * Memory[i, 16] + Memory[i, 17]; j = (int)(j / 1.024 + 0.5);
                         str2 = Convert.ToString(j);
                         str += str2;
                         str += "\t";
@@ -1019,7 +1019,7 @@ namespace BrideNor
                     else
                         str += "H";
                     }
-                    listViewSatelliteEuro.Items[listViewSatelliteEuro.Items.Count - 1].SubItems.Add(Convert.ToString(str));
+                    listViewSatelliteEuro.Items[listViewSatelliteEuro.Items.Count - 1].SubItems.Add(str);
                 }
                 else
                 {
@@ -1032,11 +1032,11 @@ namespace BrideNor
                         else
                             str += "H";
                     }
-                    listViewSatelliteEuro.Items[listViewSatelliteEuro.Items.Count - 1].SubItems.Add(Convert.ToString(str));
+                    listViewSatelliteEuro.Items[listViewSatelliteEuro.Items.Count - 1].SubItems.Add(str);
                 }
 
                 temp = 256 * Memory[i, 16] + Memory[i, 17];
-                temp = (int)((double)temp / 1.024 + 0.5);
+                temp = (int)(temp / 1.024 + 0.5);
                 listViewSatelliteEuro.Items[listViewSatelliteEuro.Items.Count - 1].SubItems.Add(Convert.ToString(temp));
 
                 str = ConvertFEC_to_string(Memory[i, 15]);
@@ -1366,7 +1366,7 @@ namespace BrideNor
             else
             {
                 temp = 256 * Memory[i, 16] + Memory[i, 17];
-                temp = (int)((double)temp / 1.024 + 0.5);
+                temp = (int)(temp / 1.024 + 0.5);
                 SRtextBox.Text = Convert.ToString(temp);
             }
 
@@ -1532,7 +1532,7 @@ namespace BrideNor
                 SR = Convert.ToUInt16(SRtextBox.Text);
                 // The symbol rate is stored multiplied by 1.024 and rounded, for example 27500
                 // becomes 28160. Unparsable text stores 0.
-                SR = (int)((double)SR * 1.024 + 0.5);
+                SR = (int)(SR * 1.024 + 0.5);
                 Memory[pos, 16] = (byte)(SR / 256);
                 Memory[pos, 17] = (byte)(SR % 256);
             }
