@@ -201,7 +201,7 @@ namespace BrideNor
             int pos = listViewSatelliteEuro.SelectedIndices[0] + 1;
             // Row 1 cannot move up.
             if (pos < 2) return;
-            MoveUp(listViewSatelliteEuro.SelectedIndices[0] + 1);
+            MoveUp(pos);
             PopulateListBox();
             switch (pos)
             {
@@ -226,7 +226,7 @@ namespace BrideNor
             int pos = listViewSatelliteEuro.SelectedIndices[0] + 1;
             // Row 100 cannot move down.
             if (pos > 99) return;
-            MoveDown(listViewSatelliteEuro.SelectedIndices[0] + 1);
+            MoveDown(pos);
             PopulateListBox();
             listViewSatelliteEuro.TopItem = listViewSatelliteEuro.Items[pos];
             PopulateProfileBox();
@@ -546,7 +546,6 @@ namespace BrideNor
                 // stored position numbers.
                 for (i = 1+100; i < 5+100+1; i++)
                 {
-                    str = "";
                     str2 = "";
                     for (j = 0; j < 9; j++)
                     { 
@@ -554,7 +553,6 @@ namespace BrideNor
                         if (Memory[i, j] == 0) break;
                     }
                     sw.WriteLine(str2);
-                    str = "     ";
                     for (j = 0; j < 5; j++)
                     {
                       sw.Write(Memory[i, 9 + j] + "\t");
@@ -1770,7 +1768,7 @@ namespace BrideNor
         private void BandcomboBox_TextChanged(object sender, EventArgs e)
         {
             String str;
-            String str2 = ""; ;
+            String str2 = "";
 
             str = FrequencytextBox.Text;
             if (str.EndsWith("V") || str.EndsWith("H") || str.EndsWith("v") || str.EndsWith("h"))
@@ -2020,13 +2018,7 @@ namespace BrideNor
                 // The next InitializePort sets PortName, and that needs a closed port.
                 try
                 {
-                    try
-                    {
-                        SerialPort1.Close();
-                    }
-                    catch
-                    {
-                    }
+                    SerialPort1.Close();
                 }
                 catch
                 {
@@ -2062,11 +2054,9 @@ namespace BrideNor
         /// </summary>
         String GetLine()
         {
-            string tmp ="";
             try
             {
-                tmp = SerialPort1.ReadLine();
-                return tmp;
+                return SerialPort1.ReadLine();
             }
              catch
              {
