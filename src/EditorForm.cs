@@ -371,7 +371,6 @@ namespace BrideNor
                             break;
                         }
                 }
-                sr.Close();
             }
         }
         private void SaveFile()
